@@ -10,8 +10,8 @@ namespace IxriLor
         /// Static field initializers run before instance ones, so ResourcesPath is already set when
         /// these paths are built.
         /// </summary>
-        readonly string DbPath = ResourcesPath + @"\data.db";
-        readonly string DbPathTest = ResourcesPath + @"\test.db";
+        readonly string DbPath = Path.Combine(ResourcesPath, "data.db");
+        readonly string DbPathTest = Path.Combine(ResourcesPath, "test.db");
         private SqliteConnection DbCon;
         public const string TestEnv = "TestEnvIsRunning";
 
@@ -62,7 +62,7 @@ namespace IxriLor
         }
 
         // Folder with the embedded resources next to the application
-        public static string ResourcesPath = Path.GetDirectoryName(
-            AppDomain.CurrentDomain.BaseDirectory) + @"\EmbeddedResources";
+        public static string ResourcesPath = Path.Combine(Path.GetDirectoryName(
+            AppDomain.CurrentDomain.BaseDirectory), "EmbeddedResources");
     }
 }
