@@ -40,7 +40,7 @@ namespace IxriLor
             var thisHotkey = ActiveHotkeys.FirstOrDefault(s => s.Value == keyData);
 
             CheckHotkey(thisHotkey.Key);
-            return true;
+            return thisHotkey.Key != HotkeyNames.none;
         }
 
         /// <summary>
