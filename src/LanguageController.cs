@@ -81,19 +81,19 @@ namespace IxriLor
 
         private void SetIT()
         {
-            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "it");
+            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "it") ?? ForeignLanguage;
             SetDictionaries();
         }
 
         private void SetES()
         {
-            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "es");
+            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "es") ?? ForeignLanguage;
             SetDictionaries();
         }
 
         public void SetPT()
         {
-            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "pt");
+            ForeignLanguage = LanguageList.Find(l => l.LanguageCode == "pt") ?? ForeignLanguage;
             SetDictionaries();
         }
 
@@ -127,6 +127,7 @@ namespace IxriLor
         public void SetForeignLanguage(Languages language)
         {
             // Languages.de changes nothing because German is always the native side.
+            // Italian, Spanish and Portuguese are not in LanguageList, so they keep the current language.
             switch (language)
             {
                 case Languages.de:

@@ -113,6 +113,10 @@ namespace IxriLor.Tests
                 var item = (ToolStripMenuItem)Assert.Single(languageMenu.DropDownItems);
                 Assert.Equal("Demo", item.Text);
                 Assert.True(item.Checked);
+
+                // The enum offers languages that the list does not hold; they keep the current one.
+                LanguageController.Instance.SetForeignLanguage(Languages.it);
+                Assert.Equal("Demo", LanguageController.Instance.ForeignLanguage.Name);
             }
         }
 
