@@ -14,10 +14,10 @@ namespace IxriLor
         public bool IsLicenseActive;
         public string SpeakerVoice;
 
-        public Language(string name, string countryCode, Languages languageKey)
+        public Language(string name, string languageCode, Languages languageKey)
         {
             this.Name = name;
-            this.LanguageCode = countryCode;
+            this.LanguageCode = languageCode;
             this.LanguageKey = languageKey;
             SpeakerVoice = "";
         }

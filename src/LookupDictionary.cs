@@ -30,11 +30,11 @@ namespace IxriLor {
             while (reader.Read()) {
                 // The query must return the keyword first and the translation second.
                 var keyword = reader[0].ToString();
-                var traslation = reader[1].ToString();
+                var translation = reader[1].ToString();
                 // The first row for a keyword wins. Later rows with that keyword are reported and
                 // dropped.
                 if (!Dictionary.ContainsKey(keyword)) {
-                    AddDictionaryEntry(new LookupDictionaryEntry(keyword, traslation));
+                    AddDictionaryEntry(new LookupDictionaryEntry(keyword, translation));
                 }
                 else {
                     Console.WriteLine("Doppelter Eintrag: " + reader.GetString(0));

@@ -28,12 +28,12 @@ namespace IxriLor
                 Width = 150
             };
 
-            List<string> Speaker = UserSettings.Instance.GetVoices(language);
+            List<string> voices = UserSettings.Instance.GetVoices(language);
             // Without a voice list, the combo box stays empty with nothing selected, but the row
             // is still added.
-            if (Speaker != null)
+            if (voices != null)
             {
-                foreach (string voice in Speaker)
+                foreach (string voice in voices)
                 {
                     SpeakerList.Items.Add(voice);
                 }
