@@ -138,10 +138,9 @@ namespace IxriLor
                     {
                         Checked = language == LanguageController.Instance.ForeignLanguage
                     };
-                    Languages languageKey = language.LanguageKey;
                     item.Click += (sender, e) =>
                     {
-                        LanguageController.Instance.SetForeignLanguage(languageKey);
+                        LanguageController.Instance.SetForeignLanguage(language.LanguageKey);
                         UpdateUI();
                     };
                     LanguageMenuItem.DropDownItems.Add(item);

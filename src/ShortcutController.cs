@@ -79,7 +79,7 @@ namespace IxriLor
         {
             if (Speaker.GetSpeakerRate() < 5)
             {
-                Speaker.SetSpeakerRate((Speaker.GetSpeakerRate() + 1));
+                Speaker.SetSpeakerRate(Speaker.GetSpeakerRate() + 1);
             }
         }
 
@@ -90,7 +90,7 @@ namespace IxriLor
         {
             if (Speaker.GetSpeakerRate() > -5)
             {
-                Speaker.SetSpeakerRate((Speaker.GetSpeakerRate() - 1));
+                Speaker.SetSpeakerRate(Speaker.GetSpeakerRate() - 1);
             }
         }
 
